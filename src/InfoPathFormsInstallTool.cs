@@ -172,7 +172,8 @@ namespace InfoPathFormsAdministration
       {
         try
         {
-          spSite.Features.Add(id);
+          spSite.Features.Remove(id);
+          SPFarm.Local.FeatureDefinitions.Remove(id);
         }
         catch (Exception e)
         {
@@ -408,7 +409,13 @@ namespace InfoPathFormsAdministration
 
     private void btnRemoveFeature_Click(object sender, EventArgs e)
     {
-
+      if (this.listActivatedFeatures.SelectedItem == null)
+      {
+        MessageBox.Show("Please select an item in the activated features list.");
+        return;
+      }
+      RemoveFeature((this.listActivatedFeatures.SelectedItem as FeatureItem).ID);
+      PopulateFeatures();
     }
 
     private void btnInstall_Click(object sender, EventArgs e)
