@@ -84,6 +84,11 @@ namespace InfoPathFormsAdministration.Tests
       Get<RadioButton>(form, "rdbUpgrade").Checked = true;
       Click(form, "btnScriptGenerator");
       Assert.Equal(cd + deactivate + "stsadm.exe -o UpgradeFormTemplate -filename \"" + template + "\"" + Environment.NewLine + finish, File.ReadAllText(script));
+
+      // Upgrade applies only to an existing template.
+      Get<CheckBox>(form, "chxOldForm").Checked = false;
+      Click(form, "btnScriptGenerator");
+      Assert.Equal(cd + upload + finish, File.ReadAllText(script));
     }
   }
 }
