@@ -46,13 +46,13 @@ namespace InfoPathFormsAdministration
                 // when the IDs already differ.
                 int titleCompare = Title.CompareTo(otherFeature.Title);
 
-                // A match needs both the ID and the title to be equal. Any difference returns -1
-                // whichever item comes first, so a.CompareTo(b) and b.CompareTo(a) both give -1.
+                // A match needs both the ID and the title to be equal. Otherwise the items order by
+                // ID, then by title, so a.CompareTo(b) and b.CompareTo(a) have opposite signs.
                 if (idCompare == 0 && titleCompare == 0)
                 {
                     return 0;
                 }
-                return -1;
+                return idCompare != 0 ? idCompare : titleCompare;
             }
             throw new ArgumentException("object is not a Temperature");
         }

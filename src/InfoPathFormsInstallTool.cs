@@ -250,6 +250,7 @@ namespace InfoPathFormsAdministration
       {
         // A failed delete is reported in the information box instead of stopping the deployment.
         System.IO.File.Delete(filePath);
+        rchTxtInformation.Text = "Removed temporary file...";
       }
       catch (Exception e)
       {
@@ -270,7 +271,7 @@ namespace InfoPathFormsAdministration
       process.Start();
       process.WaitForExit();
       DeleteScriptFile(process.StartInfo.FileName);
-      rchTxtInformation.Text = "Remvoed temporary file..." + Environment.NewLine + "Deployment completed.";
+      rchTxtInformation.Text += Environment.NewLine + "Deployment completed.";
     }
 
     public static string ExecuteCommand(string Command, int Timeout)
@@ -316,15 +317,16 @@ namespace InfoPathFormsAdministration
       {
         try
         {
-          fileInfo = new FileInfo(openFileDialog.FileName);
+          FileInfo pickedFile = new FileInfo(openFileDialog.FileName);
 
-          // Only files ending in ".xsn" (case-sensitive) are accepted. The field still keeps the
-          // rejected file, but the verify check below rejects it again.
-          if (fileInfo == null || !fileInfo.FullName.EndsWith(".xsn"))
+          // Only files ending in ".xsn" (case-sensitive) are accepted. A rejected file leaves the
+          // earlier selection, if any, in place.
+          if (pickedFile == null || !pickedFile.FullName.EndsWith(".xsn"))
           {
             MessageBox.Show("Please pick a proper form template file.");
             return;
           }
+          fileInfo = pickedFile;
 
           txtFile.Text = fileInfo.FullName;
 
@@ -342,8 +344,8 @@ namespace InfoPathFormsAdministration
 
     private void btnVerifyForm_Click(object sender, EventArgs e)
     {
-      // The same extension check is repeated here because the selected file may have been rejected
-      // when it was picked.
+      // The same extension check as when the form is picked; it also stops here when no form has
+      // been picked.
       if (fileInfo == null || !fileInfo.FullName.EndsWith(".xsn"))
       {
         MessageBox.Show("Please pick a proper form template file.");

@@ -39,6 +39,12 @@ namespace InfoPathFormsAdministration.Tests
       Click(form, "btnRefresh");
       Assert.Equal("", filter.Text);
       Assert.Contains("Publishing", Titles(form, "listDeactivatedFeatures"));
+
+      // The listed items sort by ID, whatever order the lists give them in.
+      FeatureItem[] items = Get<ListBox>(form, "listDeactivatedFeatures").Items.Cast<FeatureItem>()
+        .Concat(Get<ListBox>(form, "listActivatedFeatures").Items.Cast<FeatureItem>()).ToArray();
+      Array.Sort(items);
+      Assert.Equal(items.Select(item => item.ID).OrderBy(id => id), items.Select(item => item.ID));
     }
 
     [Fact]
