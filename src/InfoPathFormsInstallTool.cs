@@ -191,11 +191,7 @@ namespace InfoPathFormsAdministration
     {
       string sFilename = fileInfo.FullName;
       sFilename = sFilename.Replace(".xsn", ".bat");
-      int i = sFilename.LastIndexOf('\\');
-      i++;
-      int w = sFilename.Length;
-      w -= i;
-      sFilename = sFilename.Substring(i, w);
+      sFilename = sFilename.Substring(sFilename.LastIndexOf('\\') + 1);
 
       FileInfo file = new FileInfo(sFilename);
       StreamWriter sw = file.CreateText();
@@ -353,23 +349,20 @@ namespace InfoPathFormsAdministration
       }
 
 
-      SPFarm spFarm = SPFarm.Local;
-      ConverterMessageCollection cmc = new ConverterMessageCollection();
       // VerifyFormTemplate checks the file without installing it. An empty message collection
       // means no problems were found.
-      FormsService service = spFarm.Services.GetValue<FormsService>("");
-      cmc = FormTemplateCollection.VerifyFormTemplate(fileInfo.FullName.ToString());
+      ConverterMessageCollection cmc = FormTemplateCollection.VerifyFormTemplate(fileInfo.FullName);
       if (cmc.Count == 0)
       {
        // This appends to the existing message builder, so the output still begins with the text
        // written when the form was picked.
-       msg = msg.Append("There are no problems with this form template.").Append(Environment.NewLine);
+       msg.Append("There are no problems with this form template.").Append(Environment.NewLine);
       }
       else
       {
         foreach (ConverterMessage converterMessage in cmc)
         {
-          msg = msg.Append(" ").Append(converterMessage.ShortMessage.ToString()).Append(": ").Append(converterMessage.DetailedMessage.ToString()).Append(Environment.NewLine);
+          msg.Append(" ").Append(converterMessage.ShortMessage).Append(": ").Append(converterMessage.DetailedMessage).Append(Environment.NewLine);
         }
       }
 
