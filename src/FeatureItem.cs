@@ -1,5 +1,4 @@
 using System;
-using Microsoft.SharePoint;
 
 namespace InfoPathFormsAdministration
 {

@@ -92,11 +92,11 @@ namespace InfoPathFormsAdministration
 
                 // Reset for each definition, since the flag is declared outside the loop.
                 featureIsActivatedAlready = false;
-                foreach (Object obj in this.listActivatedFeatures.Items)
+                foreach (FeatureItem activatedFeature in this.listActivatedFeatures.Items)
                 {
                   // Matching relies on FeatureItem.CompareTo, which sees two items as equal when
                   // it returns 0.
-                  if ((obj as FeatureItem).CompareTo(fi) == 0)
+                  if (activatedFeature.CompareTo(fi) == 0)
                   {
                     featureIsActivatedAlready = true;
                     break;
@@ -245,7 +245,7 @@ namespace InfoPathFormsAdministration
       try
       {
         // A failed delete is reported in the information box instead of stopping the deployment.
-        System.IO.File.Delete(filePath);
+        File.Delete(filePath);
         rchTxtInformation.Text = "Removed temporary file...";
       }
       catch (Exception e)
@@ -294,7 +294,7 @@ namespace InfoPathFormsAdministration
         {
           // Each job line appends to the information box. On failure the box is replaced by the
           // exception text and the exception is rethrown to the caller.
-          this.rchTxtInformation.Text = rchTxtInformation.Text + job.Title + " -" +  job.LastRunTime.ToLongTimeString() + " - " + job.Schedule.GetType().ToString().Remove(0, 21) + Environment.NewLine;
+          this.rchTxtInformation.Text += job.Title + " -" +  job.LastRunTime.ToLongTimeString() + " - " + job.Schedule.GetType().ToString().Remove(0, 21) + Environment.NewLine;
         }
         catch(Exception e)
         {
@@ -317,7 +317,7 @@ namespace InfoPathFormsAdministration
 
           // Only files ending in ".xsn" (case-sensitive) are accepted. A rejected file leaves the
           // earlier selection, if any, in place.
-          if (pickedFile == null || !pickedFile.FullName.EndsWith(".xsn"))
+          if (!pickedFile.FullName.EndsWith(".xsn"))
           {
             MessageBox.Show("Please pick a proper form template file.");
             return;
