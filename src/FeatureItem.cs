@@ -45,12 +45,8 @@ namespace InfoPathFormsAdministration
                 // when the IDs already differ.
                 int titleCompare = Title.CompareTo(otherFeature.Title);
 
-                // A match needs both the ID and the title to be equal. Otherwise the items order by
-                // ID, then by title, so a.CompareTo(b) and b.CompareTo(a) have opposite signs.
-                if (idCompare == 0 && titleCompare == 0)
-                {
-                    return 0;
-                }
+                // The items order by ID, then by title, so a match (0) needs both to be equal, and
+                // a.CompareTo(b) and b.CompareTo(a) have opposite signs.
                 return idCompare != 0 ? idCompare : titleCompare;
             }
             throw new ArgumentException("object is not a Temperature");
